@@ -24,7 +24,7 @@ public static class Program
     {
         GameObject gameObject = new GameObject { tag = tag };
         gameObject.AddComponent<T>();
-        gameObject.AddComponent<Collider>();
+        gameObject.AddComponent<Collider2D>();
         return gameObject;
     }
 

@@ -7,8 +7,8 @@ public class CarScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Reads the bounds that GeneralScript.Start sets, so the car starts one unit inside the
-        // left edge only if that Start has already run.
+        // Reads the bounds that GeneralScript.Awake sets, so the car starts one unit inside the
+        // left edge.
         this.transform.position = new Vector3(GeneralScript.left + 1.0f, 0.0f, 0.0f);
     }
 
@@ -42,7 +42,7 @@ public class CarScript : MonoBehaviour
         }
     }
 
-    void OnTriggerEnter(Collider other)
+    void OnTriggerEnter2D(Collider2D other)
     {
         print ("OnTriggerEnter");
         if(other.tag.Equals("PoliceBottom")) {

@@ -6,8 +6,8 @@ public class GeneralScript : MonoBehaviour
     public static float top;
     public static float left;
     public static float right;
-    // Start is called before the first frame update
-    void Start()
+    // Awake is called before any script's Start
+    void Awake()
     {
         // orthographicSize is half the view height; with size 5 and aspect 16/9, right is about
         // 8.89.

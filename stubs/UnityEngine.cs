@@ -25,6 +25,7 @@ namespace UnityEngine
         {
             T component = new T { gameObject = this };
             components.Add(component);
+            typeof(T).GetMethod("Awake", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
             return component;
         }
     }
@@ -50,9 +51,8 @@ namespace UnityEngine
         public void Translate(float x, float y, float z) => position = new Vector3(position.x + x, position.y + y, position.z + z);
     }
 
-    public class Collider : Component
+    public class Collider2D : Component
     {
-        public Vector3 size = new Vector3(1, 1, 1);
     }
 
     public class Rigidbody2D : Component
@@ -93,19 +93,19 @@ namespace UnityEngine
             GameObject[] scene = objects.ToArray();
             Array.ForEach(scene, gameObject => Send(gameObject, "Start"));
             Array.ForEach(scene, gameObject => Send(gameObject, "Update"));
-            Collider[] colliders = objects.SelectMany(gameObject => gameObject.components.OfType<Collider>()).ToArray();
-            foreach (Collider a in colliders)
+            Collider2D[] colliders = objects.SelectMany(gameObject => gameObject.components.OfType<Collider2D>()).ToArray();
+            foreach (Collider2D a in colliders)
             {
-                foreach (Collider b in colliders)
+                foreach (Collider2D b in colliders)
                 {
                     Vector3 pa = a.transform.position, pb = b.transform.position;
-                    if (a == b || Math.Abs(pa.x - pb.x) >= (a.size.x + b.size.x) / 2 || Math.Abs(pa.y - pb.y) >= (a.size.y + b.size.y) / 2)
+                    if (a == b || Math.Abs(pa.x - pb.x) >= 1 || Math.Abs(pa.y - pb.y) >= 1)
                     {
                         touching.Remove((a, b));
                     }
                     else if (touching.Add((a, b)))
                     {
-                        Send(a.gameObject, "OnTriggerEnter", b);
+                        Send(a.gameObject, "OnTriggerEnter2D", b);
                     }
                 }
             }

@@ -49,7 +49,7 @@ public class Tests
     [InlineData(false)]
     public void Crash(bool top)
     {
-        new GameObject { transform = car.transform }.AddComponent<Collider>();
+        new GameObject { transform = car.transform }.AddComponent<Collider2D>();
         Drive(0, 0, 1);
         Assert.Contains(car, Scene.objects);
         var output = new System.IO.StringWriter();
